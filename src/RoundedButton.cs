@@ -20,9 +20,9 @@ namespace VeltaVex
             poly.AddArc(Rect.X + offset, Rect.Y + offset, curveSize, curveSize, 180, 90);
             poly.AddLine(Rect.X + r2 + offset, Rect.Y + offset, Rect.Width - r2 - offset, Rect.Y + offset);
             poly.AddArc(Rect.X + Rect.Width - curveSize - offset, Rect.Y + offset, curveSize, curveSize, 270, 90);
-            poly.AddLine(Rect.Width - offset, Rect.Y + r2, Rect.Width - offset, Rect.Height - r2 - offset);
+            poly.AddLine(Rect.Width - offset, Rect.Y + r2 + offset, Rect.Width - offset, Rect.Height - r2 - offset);
             poly.AddArc(Rect.X + Rect.Width - curveSize - offset, Rect.Y + Rect.Height - curveSize - offset, curveSize, curveSize, 0, 90);
-            poly.AddLine(Rect.Width - r2 - offset, Rect.Height - offset, Rect.X + r2 - offset, Rect.Height - offset);
+            poly.AddLine(Rect.Width - r2 - offset, Rect.Height - offset, Rect.X + r2 + offset, Rect.Height - offset);
             poly.AddArc(Rect.X + offset, Rect.Y + Rect.Height - curveSize - offset, curveSize, curveSize, 90, 90);
             poly.AddLine(Rect.X + offset, Rect.Height - r2 - offset, Rect.X + offset, Rect.Y + r2 + offset);
             poly.CloseFigure();

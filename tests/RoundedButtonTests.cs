@@ -20,6 +20,8 @@ namespace VeltaVex.Tests
             {
                 Assert.Equal(Color.Silver.ToArgb(), bitmap.GetPixel(50, 4).ToArgb());
                 Assert.Equal(button.BackColor.ToArgb(), bitmap.GetPixel(50, 20).ToArgb());
+                Assert.NotEqual(Color.Silver.ToArgb(), bitmap.GetPixel(7, 37).ToArgb());
+                Assert.NotEqual(Color.Silver.ToArgb(), bitmap.GetPixel(98, 10).ToArgb());
             }
         }
 
